@@ -97,7 +97,7 @@ namespace USBConnectorIntegratorETS.About
 
         public string TaldaLorInfo
         {
-            get { return Localization.GetTranslation("TaldaLorInfo"); }
+            get { return Localization.GetTranslation("PEAKnxInfo"); }
         }
 
         public string Close
