@@ -108,10 +108,13 @@ namespace USBConnectorIntegratorETS.Controls
             set { SetValue(MessageTypeImageSourceProperty, value); }
         }
 
+        /// <summary>
+        /// The format parameters are applied on set, so DescriptionFormatParams must be set first.
+        /// </summary>
         public string Description
         {
             get { return (string)GetValue(DescriptionProperty); }
-            set { SetValue(DescriptionProperty, value); }
+            set { SetValue(DescriptionProperty, string.Format(value, DescriptionFormatParams)); }
         }
 
         public string[] DescriptionFormatParams
