@@ -17,7 +17,7 @@ namespace USBConnectorIntegratorETS.Utils
                 .Reverse()
                 .Skip(2)
                 .Reverse()
-                .ToArray<char>());
+                .ToArray());
         }
     }
 }
