@@ -43,14 +43,14 @@ namespace USBConnectorIntegratorETS.Services.DialogManagement
         /// </summary>
         /// <param name="dialog">Dialog to show</param>
         /// <param name="deltaTop">Offset position top compared to window aplication</param>
-        /// <param name="detaLeft">Offset position left compared to window aplication</param>
+        /// <param name="deltaLeft">Offset position left compared to window aplication</param>
         /// <param name="alwaysVisible">Boolean value indicates that the dialog is always visible and dialog will appear when main application window is not visible.</param>
-        public void ShowDialog(Window dialog, int deltaTop, int detaLeft, bool alwaysVisible = false)
+        public void ShowDialog(Window dialog, int deltaTop, int deltaLeft, bool alwaysVisible = false)
         {
             // Top and Left are offsets from the main window's corner. If the main window is
             // hidden, Show centers the dialog on screen instead.
             dialog.Top = Application.Current.MainWindow.Top + deltaTop;
-            dialog.Left = Application.Current.MainWindow.Left + detaLeft;
+            dialog.Left = Application.Current.MainWindow.Left + deltaLeft;
             ShowDialog(dialog, alwaysVisible);
         }
 

@@ -9,7 +9,7 @@ namespace USBConnectorIntegratorETS.Services.DialogManagement
     internal interface IDialogManagementService
     {
         void ShowDialog(ViewModelBase viewModel, Window dialog, bool alwaysVisible = false);
-        void ShowDialog(Window dialog, int deltaTop, int detaLeft, bool alwaysVisible = false);
+        void ShowDialog(Window dialog, int deltaTop, int deltaLeft, bool alwaysVisible = false);
         void ShowDialog(Window dialog, bool alwaysVisible = false);
         void ShowActiveDialog();
         void HideDialog();

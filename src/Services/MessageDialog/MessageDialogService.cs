@@ -30,44 +30,44 @@ namespace USBConnectorIntegratorETS.Services.MessageDialog
         /// <summary>
         /// One OK button that closes the top dialog. The title is the literal "Title".
         /// </summary>
-        public void ShowConfirmationDialog(DialogType dialogType, string description, bool centerOfScreen, bool alwaysVisible = false, string[] descriptionFormatParms = null)
+        public void ShowConfirmationDialog(DialogType dialogType, string description, bool centerOfScreen, bool alwaysVisible = false, string[] descriptionFormatParams = null)
         {
             ShowMessageDialog("Title", dialogType, description, "OK",
                               () =>
                               {
                                   HideMessageDialog();
-                              }, centerOfScreen, alwaysVisible, descriptionFormatParms);
+                              }, centerOfScreen, alwaysVisible, descriptionFormatParams);
         }
 
-        public void ShowMessageDialog(string dialogTitle, DialogType dialogType, string description, string leftButtonText, Action leftButtonAction, bool centerOfScreen, bool alwaysVisible = false, string[] descriptionFormatParms = null)
+        public void ShowMessageDialog(string dialogTitle, DialogType dialogType, string description, string leftButtonText, Action leftButtonAction, bool centerOfScreen, bool alwaysVisible = false, string[] descriptionFormatParams = null)
         {
             ShowMessageDialog(dialogTitle, dialogType, description,
                               true, leftButtonText, leftButtonAction,
                               false, string.Empty, null, 
                               false, string.Empty, null, 
-                              centerOfScreen, alwaysVisible, descriptionFormatParms);
+                              centerOfScreen, alwaysVisible, descriptionFormatParams);
         }
 
         public void ShowMessageDialog(string dialogTitle, DialogType dialogType, string description, string leftButtonText, Action leftButtonAction, string rightButtonText,
-                                     Action rightButtonAction, bool centerOfScreen, bool alwaysVisible = false, string[] descriptionFormatParms = null)
+                                     Action rightButtonAction, bool centerOfScreen, bool alwaysVisible = false, string[] descriptionFormatParams = null)
         {
             ShowMessageDialog(dialogTitle, dialogType, description,
                               true, leftButtonText, leftButtonAction,
                               true, rightButtonText, rightButtonAction, 
                               false, string.Empty, null, 
-                              centerOfScreen, alwaysVisible, descriptionFormatParms);
+                              centerOfScreen, alwaysVisible, descriptionFormatParams);
         }
 
         public void ShowMessageDialog(string dialogTitle, DialogType dialogType, string description, string leftButtonText, 
                                       Action leftButtonAction, string rightButtonText, Action rightButtonAction, 
                                       string thirdButtonText, Action thirdButtonAction, bool centerOfScreen, 
-                                      bool alwaysVisible = false, string[] descriptionFormatParms = null)
+                                      bool alwaysVisible = false, string[] descriptionFormatParams = null)
         {
             ShowMessageDialog(dialogTitle, dialogType, description,
                             true, leftButtonText, leftButtonAction,
                             true, rightButtonText, rightButtonAction,
                             true, thirdButtonText, thirdButtonAction,
-                            centerOfScreen, alwaysVisible, descriptionFormatParms);
+                            centerOfScreen, alwaysVisible, descriptionFormatParams);
         }
 
         public void ShowCurrentMessageDialog()
@@ -79,12 +79,12 @@ namespace USBConnectorIntegratorETS.Services.MessageDialog
                                        bool isLeftButtonVisible, string leftButtonText, Action leftButtonAction,
                                        bool isRightButtonVisible, string rightButtonText, Action rightButtonAction, 
                                        bool isThirdButtonVisible, string thirdButtonText, Action thirdButtonAction,
-                                       bool centerOfScreen, bool alwaysVisible, string[] descriptionFormatParms = null)
+                                       bool centerOfScreen, bool alwaysVisible, string[] descriptionFormatParams = null)
         {
             // A null format parameter array becomes an empty array.
             var messageDialog = new Controls.MessageDialog()
                                     {
-                                        DialogTitle = dialogTitle, DialogType = dialogType, DescriptionFormatParams = descriptionFormatParms ?? new string[] {}, Description = description,
+                                        DialogTitle = dialogTitle, DialogType = dialogType, DescriptionFormatParams = descriptionFormatParams ?? new string[] {}, Description = description,
                                         IsLeftButtonVisible = isLeftButtonVisible
                                     };
             if (isLeftButtonVisible)
