@@ -50,10 +50,10 @@ namespace USBConnectorIntegratorETS.Controls
             if (e.LeftButton == MouseButtonState.Pressed)
             {
                 var borderElement = sender as Border;
-                var cp = e.GetPosition(borderElement);
+                var cursorPosition = e.GetPosition(borderElement);
                 // Dragging starts only inside the top border band, e.g. with a top thickness of
                 // 30, Y from 0 to 30.
-                if (cp.Y >= 0 && cp.Y <= borderElement.BorderThickness.Top)
+                if (cursorPosition.Y >= 0 && cursorPosition.Y <= borderElement.BorderThickness.Top)
                 {
                     DragMove();
                 }
